@@ -1,0 +1,12 @@
+namespace SeldaNix.ElementUtils
+{
+    public enum LayerType
+    {
+        Undifiend,
+        Top,
+        Bottom,
+        Interior,
+        Exterior,
+        Side
+    }
+}

@@ -1,0 +1,9 @@
+namespace SeldaNix.ElementUtils
+{
+    public enum RebarOrientation
+    {
+        Horizontal,
+        Vertical,
+        None
+    }
+}

@@ -1,0 +1,10 @@
+namespace SeldaNix.Revit.SmartAssemblies.TMP.Rebars
+{
+    public enum RebarSystemType
+    {
+        Rebar,
+        RebarInSystemPath,
+        RebarInSystemArea
+    }
+
+}

@@ -1,0 +1,21 @@
+using Ac.Mui;
+
+namespace SeldaNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.F
+{
+  public class FreeStartEndInner : MouseMoveChangeImageTabBase
+  {
+    public FreeStartEndInner()
+    {
+      TAG = "PartConnectionSettingsTab";
+      DisplayName = Localization.GetString("globalCaptionStartEndConnectionInnerSheathing");
+      BaseImagePath =
+        "pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\EndConnection\\Start-End-Connection-Inner\\";
+      BaseImageName = "EndConnectionTree_Tab1";
+      SetDefaultImages();
+    }
+
+    public void RefreshTabImages(SheathingConfigurationVM settings)
+    {
+    }
+  }
+}

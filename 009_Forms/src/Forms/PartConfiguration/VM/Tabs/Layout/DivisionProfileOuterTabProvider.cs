@@ -1,0 +1,21 @@
+using SeldaNix.Revit.FramingExtensions4D.Classes.Utils;
+
+namespace SeldaNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
+{
+  public class DivisionProfileOuterTabProvider : MouseMoveChangeImageTabBase
+  {
+    public DivisionProfileOuterTabProvider()
+    {
+      TAG = "DivisionProfileTab";
+      DisplayName = FramingLocalizationUtils.GetString("globalCaptionOuterSheating", "");
+      BaseImagePath =
+        "pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\SheathingLayout\\";
+      BaseImageName = "Sheathing_LayoutTree_Tab2";
+      SetDefaultImages();
+    }
+
+    public void RefreshTabImages(SheathingConfigurationVM settings)
+    {
+    }
+  }
+}

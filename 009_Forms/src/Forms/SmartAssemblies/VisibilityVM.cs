@@ -1,0 +1,97 @@
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+public class VisibilityVM : INotifyPropertyChanged
+{
+    public VisibilityVM()
+    {
+
+    }
+
+    public VisibilityVM(VisibilityVM from)
+    {
+        Back = from.Back;
+        Front = from.Front;
+        Side = from.Side;
+    }
+
+    private bool _back;
+    public bool Front
+    {
+        get => _front;
+        set
+        {
+            _front = value; 
+            OnPropertyChanged(nameof(Front));
+        }
+    }
+    private bool _front = true;
+    public bool Side
+    {
+        get => _side;
+        set
+        {
+            _side = value; 
+            OnPropertyChanged(nameof(Side));
+        }
+    }
+    private bool _side = true;
+    public bool Back
+    {
+        get => _back;
+        set
+        {
+            _back = value;
+            OnPropertyChanged(nameof(Back));
+        }
+    }
+
+    public bool IncludePrecastConcreateToConreate { get; set; }
+
+    public event PropertyChangedEventHandler PropertyChanged;
+
+    protected void OnPropertyChanged(string name)
+    {
+        PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
+    }
+    private bool _isMainGeomentryFrontEnabled = true;
+
+    [XmlIgnore]
+    public bool IsMainGeomentryFrontReadOnly
+    {
+        get => _isMainGeomentryFrontEnabled;
+        set
+        {
+            _isMainGeomentryFrontEnabled = value;
+            OnPropertyChanged(nameof(IsMainGeomentryFrontReadOnly));
+        }
+    }
+
+    public void SettingsChangeed(object sender, PropertyChangedEventArgs e)
+    {
+        try
+        {
+            if (Side == false && Back == false)
+            {
+                if (IsMainGeomentryFrontReadOnly == true)
+                    IsMainGeomentryFrontReadOnly = false;
+            }
+            else
+            {
+                if (IsMainGeomentryFrontReadOnly == false)
+                    IsMainGeomentryFrontReadOnly = true;
+
+                if (Front == false)
+                    Front = true;
+            }
+        }
+        catch
+        {
+        }
+    }
+
+    public VisibilityVM GetCopy()
+    {
+        return (VisibilityVM)MemberwiseClone();
+    }
+}

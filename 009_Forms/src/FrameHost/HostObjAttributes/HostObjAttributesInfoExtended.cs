@@ -1,0 +1,56 @@
+using System;
+using Autodesk.Revit.DB;
+using System.Windows;
+using System.Windows.Interop;
+using System.Windows.Media.Imaging;
+using System.Xml.Serialization;
+using SeldaNix.Revit.FramingExtensions4D.FrameHost.HostObjAttributes;
+
+namespace Ac.Revit.Framing4D.UI.ViewModels
+{
+    public class HostObjAttributesInfoExtended : HostObjAttributesInfoBase
+    {
+        [XmlIgnore]
+        public BitmapSource PreviewImage { get; set; }
+
+        public HostObjAttributesInfoExtended()
+        {
+        }
+
+        [XmlIgnore]
+        public HostObjAttributes FrameHostType { get; set; }
+
+        [XmlIgnore]
+        public Visibility IsCurtainWallSettingsVisible 
+        {
+            get
+            {
+                if (FrameHostType is WallType wt && wt.Kind == WallKind.Curtain)
+                    return Visibility.Visible;
+
+                return Visibility.Collapsed;
+            }
+        }
+
+        public bool CurtainWallCenterlineIsInCoreLayer { get; set; }
+
+        public HostObjAttributesInfoExtended(
+            HostObjAttributes frameHostType, 
+            bool curtainWallCenterlineIsInCoreLayer) : base(frameHostType)
+        {
+            CurtainWallCenterlineIsInCoreLayer = curtainWallCenterlineIsInCoreLayer;
+            FrameHostType = frameHostType;
+            var bitmap = frameHostType.GetPreviewImage(new System.Drawing.Size(256, 256));
+
+            if (bitmap != null)
+            {
+                PreviewImage = Imaging.CreateBitmapSourceFromHBitmap(
+                    bitmap.GetHbitmap(),
+                    IntPtr.Zero,
+                    Int32Rect.Empty,
+                    BitmapSizeOptions.FromWidthAndHeight(32, 32));
+            }
+      
+        }
+    }
+}

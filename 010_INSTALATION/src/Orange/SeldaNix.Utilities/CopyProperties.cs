@@ -1,0 +1,9 @@
+namespace SeldaNix.Utilities
+{
+    public enum CopyPropertiesMode
+    {
+        PropertyName,
+        PropertyMatchAttribute,
+        PropertyNameAndMathAttribute
+    }
+}

@@ -1,0 +1,9 @@
+namespace SeldaNix.Utilities.Regression
+{
+    public enum RegressionType
+    {
+        Linear,
+        Logarithmic,
+        Power
+    }
+}

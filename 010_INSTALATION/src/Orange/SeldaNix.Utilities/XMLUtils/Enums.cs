@@ -1,0 +1,13 @@
+namespace SeldaNix.Utilities.XMLUtils
+{
+    public enum ReadResult
+    {
+        Success,
+        Failed
+    }
+    public enum ValidationResult
+    {
+        Success,
+        Failed
+    }
+}
