@@ -1,14 +1,7 @@
 using System.Collections.Generic;
-using SeldaNix.BimCore.Models;
-using SeldaNix.Common.Models;
-using SeldaNix.Common.Models.Geometry;
-using SeldaNix.Common.Utils;
-using SeldaNix.GeometryAnalyzer.Converters;
-using SeldaNix.GeometryAnalyzer.ElementInfoParsers;
 using SeldaNix.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
 using SeldaNix.GeometryAnalyzer.GeometryParsers.CutParsing.Cuts;
 using SeldaNix.GeometryAnalyzer.Models;
-using SeldaNix.GeometryAnalyzer.Repository;
 
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;

@@ -1,0 +1,6 @@
+namespace SeldaNix.WorkshopDrawings.TextNote.TextNotePossition
+{
+    public enum PositionType
+    {
+    }
+}

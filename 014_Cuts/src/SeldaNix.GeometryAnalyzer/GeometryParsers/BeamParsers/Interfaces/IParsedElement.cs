@@ -1,0 +1,6 @@
+namespace SeldaNix.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces
+{
+    public interface IParsedElement
+    {
+    }
+}

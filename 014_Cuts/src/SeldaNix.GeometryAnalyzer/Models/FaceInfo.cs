@@ -1,0 +1,6 @@
+namespace SeldaNix.GeometryAnalyzer.Models
+{
+    public class FaceInfo
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SeldaNix.Revit.FramingDimensioning.BusinessLogic.Factories.Helpers
+{
+    public class ElementOrLinkedElement
+    {
+    }
+}

@@ -1,0 +1,190 @@
+// Stand-in for Autodesk Revit's API (namespace Autodesk.Revit.DB): Revit is a CAD host and is not rebuilt here.
+// It holds only the types and members that the add-in calls, plus what tests and the host example need to build a model.
+using System;
+using System.Collections.Generic;
+
+namespace Autodesk.Revit.DB
+{
+    public class XYZ
+    {
+        public XYZ(double x, double y, double z)
+        {
+            X = x;
+            Y = y;
+            Z = z;
+        }
+
+        public double X { get; }
+        public double Y { get; }
+        public double Z { get; }
+
+        public double DistanceTo(XYZ source) =>
+            Math.Sqrt((X - source.X) * (X - source.X) + (Y - source.Y) * (Y - source.Y) + (Z - source.Z) * (Z - source.Z));
+
+        public bool IsAlmostEqualTo(XYZ source) => DistanceTo(source) < 1e-9;
+
+        public override string ToString() => $"({X:0.000000000}, {Y:0.000000000}, {Z:0.000000000})";
+    }
+
+    public class Plane
+    {
+    }
+
+    public abstract class Curve
+    {
+        private readonly XYZ[] _endPoints;
+
+        protected Curve(XYZ start, XYZ end)
+        {
+            _endPoints = new[] { start, end };
+        }
+
+        public XYZ GetEndPoint(int index) => _endPoints[index];
+    }
+
+    public class Line : Curve
+    {
+        private Line(XYZ start, XYZ end) : base(start, end)
+        {
+        }
+
+        public static Line CreateBound(XYZ endpoint1, XYZ endpoint2) => new Line(endpoint1, endpoint2);
+    }
+
+    public class ElementId
+    {
+        public ElementId(long id)
+        {
+            Value = id;
+        }
+
+        public long Value { get; }
+
+        public override bool Equals(object obj) => obj is ElementId other && other.Value == Value;
+
+        public override int GetHashCode() => Value.GetHashCode();
+
+        public override string ToString() => Value.ToString();
+    }
+
+    public class Document
+    {
+        private readonly Dictionary<ElementId, Element> _elements = new Dictionary<ElementId, Element>();
+
+        internal ElementId Register(Element element)
+        {
+            var id = new ElementId(_elements.Count + 1);
+            _elements.Add(id, element);
+            return id;
+        }
+
+        public Element GetElement(ElementId id) => id != null && _elements.TryGetValue(id, out var element) ? element : null;
+    }
+
+    public class Element
+    {
+        public Element(Document document)
+        {
+            Document = document;
+            Id = document.Register(this);
+        }
+
+        public Document Document { get; }
+        public ElementId Id { get; }
+        public virtual string Name { get; set; } = "";
+    }
+
+    public class ElementType : Element
+    {
+        public ElementType(Document document) : base(document)
+        {
+        }
+    }
+
+    public class HostObjAttributes : ElementType
+    {
+        private CompoundStructure _compoundStructure;
+
+        public HostObjAttributes(Document document) : base(document)
+        {
+        }
+
+        public CompoundStructure GetCompoundStructure() => _compoundStructure;
+
+        public void SetCompoundStructure(CompoundStructure structure) => _compoundStructure = structure;
+    }
+
+    public class WallType : HostObjAttributes
+    {
+        public WallType(Document document) : base(document)
+        {
+        }
+    }
+
+    public class HostObject : Element
+    {
+        public HostObject(Document document) : base(document)
+        {
+        }
+    }
+
+    public class Wall : HostObject
+    {
+        public Wall(Document document) : base(document)
+        {
+        }
+
+        public WallType WallType { get; set; }
+    }
+
+    public class CompoundStructureLayer
+    {
+        public ElementId MaterialId { get; set; }
+    }
+
+    public class CompoundStructure
+    {
+        private readonly IList<CompoundStructureLayer> _layers;
+
+        private CompoundStructure(IList<CompoundStructureLayer> layers)
+        {
+            _layers = layers;
+        }
+
+        public static CompoundStructure CreateSimpleCompoundStructure(IList<CompoundStructureLayer> layers) => new CompoundStructure(layers);
+
+        public IList<CompoundStructureLayer> GetLayers() => new List<CompoundStructureLayer>(_layers);
+    }
+
+    public class Material : Element
+    {
+        public Material(Document document) : base(document)
+        {
+        }
+    }
+
+    public class FamilySymbol : ElementType
+    {
+        public FamilySymbol(Document document) : base(document)
+        {
+        }
+    }
+
+    public class View : Element
+    {
+        public View(Document document) : base(document)
+        {
+        }
+    }
+
+    public class Dimension : Element
+    {
+        public Dimension(Document document) : base(document)
+        {
+        }
+    }
+
+    public enum TextAlignFlags
+    {
+    }
+}
