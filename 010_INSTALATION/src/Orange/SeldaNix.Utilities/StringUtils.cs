@@ -1,0 +1,17 @@
+using System.IO;
+
+namespace SeldaNix.Utilities
+{
+    public static class StringUtils
+    {
+        public static string PrepareFileName(string fileName)
+        {
+            foreach (char c in Path.GetInvalidPathChars())
+            {
+                fileName = fileName.Replace(c, '_');
+            }
+
+            return fileName;
+        }
+    }
+}
