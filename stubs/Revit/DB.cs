@@ -1,4 +1,4 @@
-// Stand-in for Autodesk Revit's API (namespace Autodesk.Revit.DB): Revit is a CAD host and is not rebuilt here.
+// Stand-in for Autodesk Revit's API (namespaces Autodesk.Revit.DB and Autodesk.Revit.Creation): Revit is a CAD host and is not rebuilt here.
 // It holds only the types and members that the add-in calls, plus what tests and the host example need to build a model.
 using System;
 using System.Collections.Generic;
@@ -40,6 +40,8 @@ namespace Autodesk.Revit.DB
         }
 
         public XYZ GetEndPoint(int index) => _endPoints[index];
+
+        public Reference GetEndPointReference(int index) => new Reference(_endPoints[index]);
     }
 
     public class Line : Curve
@@ -79,6 +81,10 @@ namespace Autodesk.Revit.DB
         }
 
         public Element GetElement(ElementId id) => id != null && _elements.TryGetValue(id, out var element) ? element : null;
+
+        public Creation.Document Create => new Creation.Document(this);
+
+        public bool IsModifiable { get; internal set; }
     }
 
     public class Element
@@ -92,6 +98,7 @@ namespace Autodesk.Revit.DB
         public Document Document { get; }
         public ElementId Id { get; }
         public virtual string Name { get; set; } = "";
+        public Location Location { get; set; }
     }
 
     public class ElementType : Element
@@ -182,9 +189,99 @@ namespace Autodesk.Revit.DB
         public Dimension(Document document) : base(document)
         {
         }
+
+        public View View { get; internal set; }
+        public DimensionType DimensionType { get; set; }
+        internal ReferenceArray References { get; set; }
+
+        // A linear dimension between two references measures the distance between their points.
+        public double? Value => References.Items[0].Point.DistanceTo(References.Items[1].Point);
+    }
+
+    public class DimensionType : ElementType
+    {
+        public DimensionType(Document document) : base(document)
+        {
+        }
+    }
+
+    public class IndependentTag : Element
+    {
+        public IndependentTag(Document document) : base(document)
+        {
+        }
+    }
+
+    public class Location
+    {
+    }
+
+    public class LocationCurve : Location
+    {
+        public LocationCurve(Curve curve)
+        {
+            Curve = curve;
+        }
+
+        public Curve Curve { get; }
+    }
+
+    public class Reference
+    {
+        internal Reference(XYZ point)
+        {
+            Point = point;
+        }
+
+        internal XYZ Point { get; }
+    }
+
+    public class ReferenceArray
+    {
+        internal List<Reference> Items { get; } = new List<Reference>();
+
+        public void Append(Reference reference) => Items.Add(reference);
+    }
+
+    public class Transaction : IDisposable
+    {
+        private readonly Document _document;
+
+        public Transaction(Document document, string name)
+        {
+            _document = document;
+        }
+
+        public void Start() => _document.IsModifiable = true;
+
+        public void Commit() => _document.IsModifiable = false;
+
+        public void Dispose() => _document.IsModifiable = false;
     }
 
     public enum TextAlignFlags
     {
+    }
+}
+
+namespace Autodesk.Revit.Creation
+{
+    using DB = Autodesk.Revit.DB;
+
+    public class Document
+    {
+        private readonly DB.Document _document;
+
+        internal Document(DB.Document document)
+        {
+            _document = document;
+        }
+
+        public DB.Dimension NewDimension(DB.View view, DB.Line line, DB.ReferenceArray references, DB.DimensionType dimensionType)
+        {
+            if (!_document.IsModifiable)
+                throw new InvalidOperationException("The document can be modified only inside a started transaction.");
+            return new DB.Dimension(_document) { View = view, References = references, DimensionType = dimensionType };
+        }
     }
 }

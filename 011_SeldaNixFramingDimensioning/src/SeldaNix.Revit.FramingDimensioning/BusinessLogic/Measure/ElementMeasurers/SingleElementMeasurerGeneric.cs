@@ -2,10 +2,8 @@ using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using SeldaNix.Common.ValueProviders.Implementations;
-using SeldaNix.ElementExtentions;
 using SeldaNix.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
 using SeldaNix.Revit.FramingDimensioning.DataAccess.Repositories;
-using SeldaNix.Wpf.Extensions;
 
 namespace SeldaNix.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasurers
 {

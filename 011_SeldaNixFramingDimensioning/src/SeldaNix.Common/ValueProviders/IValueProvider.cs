@@ -1,0 +1,7 @@
+namespace SeldaNix.Common.ValueProviders
+{
+    public interface IValueProvider<T>
+    {
+        T Value { get; }
+    }
+}
