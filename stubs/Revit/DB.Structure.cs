@@ -5,6 +5,7 @@ namespace Autodesk.Revit.DB.Structure
     {
         Undefined,
         Steel,
+        Concrete,
         Wood
     }
 }

@@ -1,0 +1,8 @@
+namespace SeldaNix.Common.Model
+{
+    public enum UserProficiencyLevel
+    {
+        None,
+        Advanced
+    }
+}

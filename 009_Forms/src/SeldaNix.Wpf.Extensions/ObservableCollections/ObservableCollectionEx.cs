@@ -1,0 +1,8 @@
+using System.Collections.ObjectModel;
+
+namespace SeldaNix.Wpf.Extensions.ObservableCollections
+{
+    public class ObservableCollectionEx<T> : ObservableCollection<T>
+    {
+    }
+}
