@@ -99,6 +99,38 @@ namespace Autodesk.Revit.DB
         public ElementId Id { get; }
         public virtual string Name { get; set; } = "";
         public Location Location { get; set; }
+
+        internal Dictionary<string, Parameter> Parameters { get; } = new Dictionary<string, Parameter>();
+
+        public Parameter LookupParameter(string name) => Parameters.TryGetValue(name, out var parameter) ? parameter : null;
+    }
+
+    public class Parameter
+    {
+        private readonly Element _element;
+        private object _value;
+
+        public Parameter(Element element, string name)
+        {
+            _element = element;
+            element.Parameters.Add(name, this);
+        }
+
+        public bool Set(int value) => SetValue(value);
+
+        public bool Set(string value) => SetValue(value);
+
+        public int AsInteger() => _value is int value ? value : 0;
+
+        public string AsString() => _value as string;
+
+        private bool SetValue(object value)
+        {
+            if (!_element.Document.IsModifiable)
+                throw new InvalidOperationException("The document can be modified only inside a started transaction.");
+            _value = value;
+            return true;
+        }
     }
 
     public class ElementType : Element
@@ -175,6 +207,28 @@ namespace Autodesk.Revit.DB
         public FamilySymbol(Document document) : base(document)
         {
         }
+
+        public Family Family { get; set; }
+    }
+
+    public class Family : Element
+    {
+        public Family(Document document) : base(document)
+        {
+        }
+    }
+
+    public class FamilyInstance : Element
+    {
+        public FamilyInstance(Document document) : base(document)
+        {
+        }
+
+        public FamilySymbol Symbol { get; set; }
+    }
+
+    public class ElementSet
+    {
     }
 
     public class View : Element

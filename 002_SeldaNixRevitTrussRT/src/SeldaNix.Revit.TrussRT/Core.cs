@@ -9,7 +9,7 @@ namespace SeldaNix.Revit.TrussRT
 {
     public partial class Core
     {
-        private void Modify3DGrid(bool auto, string trussmode)
+        internal void Modify3DGrid(bool auto, string trussmode)
         {
             MuiProgress.Status("Reading model...");
             List<Element> selectedElements = SelectionUtils.GetSelectionElements(uiApp.ActiveUIDocument);

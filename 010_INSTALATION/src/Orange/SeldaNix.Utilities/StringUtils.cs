@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 
 namespace SeldaNix.Utilities
@@ -12,6 +13,11 @@ namespace SeldaNix.Utilities
             }
 
             return fileName;
+        }
+
+        public static bool CompareByLeft(string text, string leftPart)
+        {
+            return text.StartsWith(leftPart, StringComparison.Ordinal);
         }
     }
 }
