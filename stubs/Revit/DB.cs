@@ -99,6 +99,29 @@ namespace Autodesk.Revit.DB
         public ElementId Id { get; }
         public virtual string Name { get; set; } = "";
         public Location Location { get; set; }
+
+        internal Dictionary<string, Parameter> Parameters { get; } = new Dictionary<string, Parameter>();
+
+        public Parameter LookupParameter(string name) => Parameters.TryGetValue(name, out var parameter) ? parameter : null;
+    }
+
+    public class Parameter
+    {
+        private string _value;
+
+        // Gives the element a text parameter of that name.
+        public Parameter(Element element, string name)
+        {
+            element.Parameters[name] = this;
+        }
+
+        public bool Set(string value)
+        {
+            _value = value;
+            return true;
+        }
+
+        public string AsString() => _value;
     }
 
     public class ElementType : Element
@@ -119,6 +142,9 @@ namespace Autodesk.Revit.DB
         public CompoundStructure GetCompoundStructure() => _compoundStructure;
 
         public void SetCompoundStructure(CompoundStructure structure) => _compoundStructure = structure;
+
+        // A blank preview of the requested size.
+        public System.Drawing.Bitmap GetPreviewImage(System.Drawing.Size size) => new System.Drawing.Bitmap(size.Width, size.Height);
     }
 
     public class WallType : HostObjAttributes
@@ -126,6 +152,14 @@ namespace Autodesk.Revit.DB
         public WallType(Document document) : base(document)
         {
         }
+
+        public WallKind Kind { get; set; }
+    }
+
+    public enum WallKind
+    {
+        Basic,
+        Curtain
     }
 
     public class HostObject : Element

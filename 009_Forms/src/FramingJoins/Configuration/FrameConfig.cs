@@ -6,13 +6,8 @@ using System.Xml.Serialization;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using SeldaNix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
-using SeldaNix.Revit.FramingExtensions4D.Classes.Rules.Attribute.SmartAssembly;
-using Autodesk.Revit.DB.Analysis;
 using SeldaNix.Revit.FramingExtensions4D.Classes.Utils;
-using SeldaNix.Revit.FramingExtensions4D.ElementStructuralCategory;
 using SeldaNix.Revit.FramingExtensions4D.Classes;
-using SeldaNix.Revit.FramingExtensions4D.FrameHost.CenterLine;
-using SeldaNix.Revit.FramingExtensions4D.FrameHost.CenterLine.HostObjAttributes;
 using SeldaNix.Revit.FramingExtensions4D.FrameHost.HostObjAttributes;
 
 namespace Ac.Revit.Framing4D.UI.ViewModels

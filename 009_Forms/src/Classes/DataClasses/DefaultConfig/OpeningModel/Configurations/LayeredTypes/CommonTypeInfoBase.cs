@@ -1,0 +1,11 @@
+namespace SeldaNix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes
+{
+    public abstract class CommonTypeInfoBase
+    {
+        public string TypeName { get; set; }
+        public string TypeFamilyName { get; set; }
+        public string TypeUID { get; set; }
+        public double Width { get; set; }
+        public double Depth { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace SeldaNix.Revit.FramingExtensions4D.Classes.Framing.Update
+{
+    public interface IOpeningCurveValidator
+    {
+        bool IsCurveValidForFrame(Curve c);
+    }
+}

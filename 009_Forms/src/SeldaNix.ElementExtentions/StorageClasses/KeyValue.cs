@@ -1,0 +1,6 @@
+namespace SeldaNix.ElementExtentions.StorageClasses
+{
+    public class KeyValue
+    {
+    }
+}
