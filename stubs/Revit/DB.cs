@@ -151,6 +151,9 @@ namespace Autodesk.Revit.DB
         public CompoundStructure GetCompoundStructure() => _compoundStructure;
 
         public void SetCompoundStructure(CompoundStructure structure) => _compoundStructure = structure;
+
+        // A blank preview of the requested size.
+        public System.Drawing.Bitmap GetPreviewImage(System.Drawing.Size size) => new System.Drawing.Bitmap(size.Width, size.Height);
     }
 
     public class WallType : HostObjAttributes
@@ -158,6 +161,14 @@ namespace Autodesk.Revit.DB
         public WallType(Document document) : base(document)
         {
         }
+
+        public WallKind Kind { get; set; }
+    }
+
+    public enum WallKind
+    {
+        Basic,
+        Curtain
     }
 
     public class HostObject : Element
