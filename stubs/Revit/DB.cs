@@ -205,6 +205,13 @@ namespace Autodesk.Revit.DB
         }
     }
 
+    public class DetailCurve : Element
+    {
+        public DetailCurve(Document document) : base(document)
+        {
+        }
+    }
+
     public class IndependentTag : Element
     {
         public IndependentTag(Document document) : base(document)

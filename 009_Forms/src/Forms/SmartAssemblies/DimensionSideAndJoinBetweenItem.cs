@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
 using SeldaNix.Revit.FramingDimensioning.BusinessLogic.Model.FramingDimesions;
 using SeldaNix.Revit.FramingExtensions4D.Annotations;
-using SeldaNix.Revit.FramingExtensions4D.FramingDimensioning.Configuration;
 using Ac.Mui;
 
 public class DimensionSideAndJoinBetweenItem : INotifyPropertyChanged

@@ -1,6 +1,5 @@
 using Autodesk.Revit.DB;
 
-using SeldaNix.Revit.FramingExtensions4D.Forms.SmartAssemblies.OpenningsAndHoles;
 using SeldaNix.Revit.FramingExtensions4D.Forms.SmartAssemblies.Priority;
 using SeldaNix.WorkshopDrawings.TextNote.Persistance;
 

@@ -7,6 +7,7 @@ using SeldaNix.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
 using SeldaNix.Revit.FramingExtensions4D;
 using SeldaNix.Revit.FramingExtensions4D.Annotations;
 using Ac.Mui;
+using Localization = Ac.Mui.Localization;
 
 public class PointBasedFaceOrHostedFilterComboboxVm : ComboBoxVm<PointFaceOrHostBasedFilter>
 {

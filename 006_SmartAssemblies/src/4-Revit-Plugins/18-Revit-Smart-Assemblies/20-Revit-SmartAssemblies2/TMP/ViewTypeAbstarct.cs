@@ -1,0 +1,10 @@
+namespace SeldaNix.Revit.SmartAssemblies.TMP
+{
+    public enum ViewTypeAbstarct
+    {
+        INVALID,
+        FrontBack,
+        LeftRight,
+        TopBottom
+    }
+}

@@ -1,0 +1,6 @@
+namespace SeldaNix.WorkshopDrawings.TextNote.Persistance
+{
+    public class TextNoteExtendedInfo
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SeldaNix.Revit.SmartAssemblies.TMP.DimensionSystem
+{
+    public class DimensionInfo
+    {
+    }
+}

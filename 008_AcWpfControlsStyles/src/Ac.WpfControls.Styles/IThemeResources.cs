@@ -1,0 +1,9 @@
+using System.Windows;
+
+namespace SeldaNix.Wpf.Styles
+{
+    public interface IThemeResources
+    {
+        ResourceDictionary Resources { get; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace SeldaNix.Wpf.Styles
+{
+    public enum ThemeType
+    {
+        Light,
+        Dark
+    }
+}

@@ -1,0 +1,9 @@
+namespace SeldaNix.Revit.FramingDimensioning.BusinessLogic.Model.FramingDimesions
+{
+    public enum DimensionElementsInViewPosition
+    {
+        Front,
+        Back,
+        Sides
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Controls;
+
+namespace SeldaNix.HelpWindow.ToolTipModlessWindow
+{
+    public class HelpItem : HeaderedContentControl
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace SeldaNix.Wpf.Styles
+{
+    public class WpfStylesPreload
+    {
+        public WpfStylesPreload()
+        {
+            new AvailableThemeResources();
+        }
+    }
+}
