@@ -1,9 +1,12 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using SeldaNix.ProgressBar;
 using SeldaNix.Revit.TrussRT;
+using SeldaNix.Utilities.AppDomainUtils;
 using Xunit;
 
 namespace SeldaNix.Tests.TrussRT
@@ -59,6 +62,27 @@ namespace SeldaNix.Tests.TrussRT
             Assert.Equal(new[] { "Please select a 3D grid." }, shown);
             Assert.Null(beam.LookupParameter("TrussMode").AsString());
             Application.OpenForms.OfType<ProgressForm>().Single().Close();
+        }
+
+        [Fact]
+        public void TheManifestsApplicationStartsTheAddInAndItsCommandRefusesWithoutALicence()
+        {
+            var addIns = XDocument.Load(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "SeldaNix.Revit.TrussRT.addin")).Root.Elements("AddIn").ToList();
+            object Create(string type) => typeof(Core).Assembly.CreateInstance((string)addIns.Single(a => (string)a.Attribute("Type") == type).Element("FullClassName"));
+            var application = new UIControlledApplication();
+
+            Assert.Equal(Result.Succeeded, ((IExternalApplication)Create("Application")).OnStartup(application));
+            Assert.Equal("TrussRT", ConfigAppDomain.GetComponentDisplayName());
+            Assert.Equal(Path.Combine(Path.GetDirectoryName(typeof(Core).Assembly.Location), "Library"), application.ControlledApplication.GetLibraryPaths()["T4B TrussRT"]);
+
+            var grid = Instance("TrussRT 3D Grid");
+            Select(grid);
+            string message = "";
+            var shown = Dialogs.CloseWhile(() => ((IExternalCommand)Create("Command")).Execute(new ExternalCommandData { Application = _uiApp }, ref message, new ElementSet()));
+
+            Assert.Equal(new[] { "You don't have a license for this feature. Please check your Licensing Status." }, shown);
+            Assert.Null(grid.LookupParameter("TrussMode").AsString());
+            Assert.Empty(Application.OpenForms.OfType<ProgressForm>());
         }
     }
 }
