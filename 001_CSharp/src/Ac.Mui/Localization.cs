@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Globalization;
 using System.Reflection;
 using System.Resources;
@@ -8,9 +9,15 @@ namespace Ac.Mui
 {
     public static class Localization
     {
+        private static readonly Dictionary<Assembly, ResourceManager> ResourceManagers = new Dictionary<Assembly, ResourceManager>();
+
         public static string GetString(Assembly assembly, string code, string defaultValue)
         {
-            var resourceManager = new ResourceManager("Ac.Mui.Strings", assembly);
+            if (!ResourceManagers.TryGetValue(assembly, out var resourceManager))
+            {
+                ResourceManagers[assembly] = resourceManager = new ResourceManager("Ac.Mui.Strings", assembly);
+            }
+
             return resourceManager.GetString(code, CultureInfo.GetCultureInfo(ConfigAppDomain.GetDesiredLanguage())) ?? defaultValue;
         }
 
