@@ -693,8 +693,8 @@ namespace SeldaNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
                             var mInfo = t.GetType().GetMethod("RefreshTabImages");
                             if (mInfo != null)
                             {
-                                if (mInfo.GetType() == typeof(PartConfigurationVM) ||
-                                    mInfo.GetType() == typeof(SheathingConfigurationVM))
+                                if (mInfo.GetParameters()[0].ParameterType == typeof(PartConfigurationVM) ||
+                                    mInfo.GetParameters()[0].ParameterType == typeof(SheathingConfigurationVM))
                                 {
                                     mInfo.Invoke(t, new object[] { EffectiveConfigurationVm });
                                 }

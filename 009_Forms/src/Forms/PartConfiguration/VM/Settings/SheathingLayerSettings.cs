@@ -1,0 +1,6 @@
+namespace SeldaNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Settings
+{
+  public class SheathingLayerSettings
+  {
+  }
+}

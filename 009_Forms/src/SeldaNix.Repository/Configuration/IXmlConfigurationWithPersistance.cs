@@ -1,0 +1,6 @@
+namespace SeldaNix.Repository.Configuration
+{
+    public interface IXmlConfigurationWithPersistance<T>
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SeldaNix.SplitExtentions
+{
+    public class SplitSettings
+    {
+    }
+}
