@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.IO;
+using System.Xml.Serialization;
 using SeldaNix.Revit.FramingDimensioning.BusinessLogic.Model.FramingDimesions;
 using SeldaNix.Revit.FramingExtensions4D.Classes.WorkShop;
 using SeldaNix.Revit.SmartAssemblies.TMP;
@@ -12,6 +14,7 @@ namespace SeldaNix.Tests.SmartAssemblies
         public void FrontStaysOnAndReadOnlyWhileSideOrBackShows()
         {
             var visibility = new VisibilityVM();
+            visibility.PropertyChanged += visibility.SettingsChangeed;
             visibility.Front = false;
             Assert.True(visibility.Front);
             Assert.True(visibility.IsMainGeomentryFrontReadOnly);
@@ -24,6 +27,25 @@ namespace SeldaNix.Tests.SmartAssemblies
             visibility.Back = true;
             Assert.True(visibility.Front);
             Assert.True(visibility.IsMainGeomentryFrontReadOnly);
+        }
+
+        [Fact]
+        public void LoadingAndCopyingKeepTheSavedVisibility()
+        {
+            var saved = new VisibilityVM { Front = false, Side = false, Back = false };
+            var serializer = new XmlSerializer(typeof(VisibilityVM));
+            var xml = new StringWriter();
+            serializer.Serialize(xml, saved);
+            var loaded = (VisibilityVM)serializer.Deserialize(new StringReader(xml.ToString()));
+            Assert.Equal(new[] { false, false, false }, new[] { loaded.Front, loaded.Side, loaded.Back });
+
+            foreach (var copy in new[] { new VisibilityVM(loaded), loaded.GetCopy() })
+            {
+                Assert.Equal(new[] { false, false, false }, new[] { copy.Front, copy.Side, copy.Back });
+                copy.Side = true;
+                Assert.False(loaded.Side);
+                Assert.False(loaded.Front);
+            }
         }
 
         [Fact]

@@ -46,9 +46,7 @@ namespace SeldaNix.Tests.TrussRT
             Assert.Equal(1, grid.LookupParameter("Auto").AsInteger());
             Assert.Equal("Floor", grid.LookupParameter("TrussMode").AsString());
             Assert.Null(beam.LookupParameter("TrussMode").AsString());
-            var progress = Application.OpenForms.OfType<ProgressForm>().Single();
-            Assert.Equal("Reading model...", progress.StatusText);
-            progress.Close();
+            Assert.Empty(Application.OpenForms.OfType<ProgressForm>());
         }
 
         [Fact]
@@ -61,7 +59,7 @@ namespace SeldaNix.Tests.TrussRT
 
             Assert.Equal(new[] { "Please select a 3D grid." }, shown);
             Assert.Null(beam.LookupParameter("TrussMode").AsString());
-            Application.OpenForms.OfType<ProgressForm>().Single().Close();
+            Assert.Empty(Application.OpenForms.OfType<ProgressForm>());
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
+using SeldaNix.ProgressBar;
 using SeldaNix.Revit.Extentions.Utilities;
 
 namespace SeldaNix.Revit.TrussRT
@@ -18,6 +19,7 @@ namespace SeldaNix.Revit.TrussRT
 
         private void Modify3DGrid(FamilyInstance grid, bool auto, string trussmode)
         {
+            Progress.Close();
             if (grid == null)
             {
                 MessageBoxUtilities.ShowMessage1("Please select a 3D grid.", MessageBoxIcon.Warning, true, false);

@@ -5,7 +5,7 @@ public class VisibilityVM : INotifyPropertyChanged
 {
     public VisibilityVM()
     {
-        PropertyChanged += SettingsChangeed;
+
     }
 
     public VisibilityVM(VisibilityVM from)

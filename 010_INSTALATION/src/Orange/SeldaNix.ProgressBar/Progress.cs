@@ -16,6 +16,15 @@ namespace SeldaNix.ProgressBar
             }
         }
 
+        public static void Close()
+        {
+            if (_form != null)
+            {
+                _form.Close();
+                _form = null;
+            }
+        }
+
         public static void Status(string text)
         {
             if (_form == null || _form.IsDisposed)

@@ -1,4 +1,5 @@
 using System.Windows;
+using SeldaNix.CommonControls.UI.TreeConfiguration.Classes;
 
 namespace SeldaNix.CommonControls.UI.TreeConfiguration
 {
@@ -10,5 +11,12 @@ namespace SeldaNix.CommonControls.UI.TreeConfiguration
         }
 
         public object NodeData { get; set; }
+
+        private void TreeView_SelectedItemChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
+        {
+            TreeViewNodeProvider node = e.NewValue as TreeViewNodeProvider;
+            NodeData = node?.Data;
+            tc.ItemsSource = node?.TabsProvider;
+        }
     }
 }
