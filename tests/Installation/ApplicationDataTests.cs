@@ -39,6 +39,10 @@ namespace SeldaNix.Tests.Installation
             Assert.Equal(expected, GetFileName("a.xml", FileExistsAction.Delete));
             Assert.False(File.Exists(expected));
 
+            string folder = Path.Combine(_appData, "New");
+            File.WriteAllText(GetFileNameInFolder("b.xml", folder, FileExistsAction.None), "x");
+            Assert.True(Directory.Exists(folder));
+
             ConfigAppDomain.SetValue("ApplicationData_SubProductE69", "CLT");
             ConfigAppDomain.SetValue("ApplicationData_SubProductE69StaticFolder", "Static");
             Assert.Equal(Path.Combine(_appData, "Product", "Static") + "\\a.xml", GetFileName("a.xml", false));

@@ -32,7 +32,7 @@ namespace SeldaNix.Tests.SmartAssemblies
         [Fact]
         public void LoadingAndCopyingKeepTheSavedVisibility()
         {
-            var saved = new VisibilityVM { Front = false, Side = false, Back = false };
+            var saved = new VisibilityVM { Front = false, Side = false, Back = false, IncludePrecastConcreateToConreate = true };
             var serializer = new XmlSerializer(typeof(VisibilityVM));
             var xml = new StringWriter();
             serializer.Serialize(xml, saved);
@@ -42,6 +42,7 @@ namespace SeldaNix.Tests.SmartAssemblies
             foreach (var copy in new[] { new VisibilityVM(loaded), loaded.GetCopy() })
             {
                 Assert.Equal(new[] { false, false, false }, new[] { copy.Front, copy.Side, copy.Back });
+                Assert.True(copy.IncludePrecastConcreateToConreate);
                 copy.Side = true;
                 Assert.False(loaded.Side);
                 Assert.False(loaded.Front);

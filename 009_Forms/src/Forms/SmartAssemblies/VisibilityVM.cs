@@ -13,6 +13,7 @@ public class VisibilityVM : INotifyPropertyChanged
         Back = from.Back;
         Front = from.Front;
         Side = from.Side;
+        IncludePrecastConcreateToConreate = from.IncludePrecastConcreateToConreate;
     }
 
     private bool _back;

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 using Autodesk.Revit.DB;
 using System.Windows;
 using System.Windows.Interop;
@@ -10,6 +11,9 @@ namespace Ac.Revit.Framing4D.UI.ViewModels
 {
     public class HostObjAttributesInfoExtended : HostObjAttributesInfoBase
     {
+        [DllImport("gdi32.dll")]
+        public static extern bool DeleteObject(nint hObject);
+
         [XmlIgnore]
         public BitmapSource PreviewImage { get; set; }
 
@@ -44,11 +48,14 @@ namespace Ac.Revit.Framing4D.UI.ViewModels
 
             if (bitmap != null)
             {
+                var hBitmap = bitmap.GetHbitmap();
                 PreviewImage = Imaging.CreateBitmapSourceFromHBitmap(
-                    bitmap.GetHbitmap(),
+                    hBitmap,
                     IntPtr.Zero,
                     Int32Rect.Empty,
                     BitmapSizeOptions.FromWidthAndHeight(32, 32));
+                DeleteObject(hBitmap);
+                bitmap.Dispose();
             }
       
         }

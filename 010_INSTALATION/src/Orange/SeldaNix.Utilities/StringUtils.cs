@@ -7,9 +7,12 @@ namespace SeldaNix.Utilities
     {
         public static string PrepareFileName(string fileName)
         {
-            foreach (char c in Path.GetInvalidPathChars())
+            foreach (char c in Path.GetInvalidFileNameChars())
             {
-                fileName = fileName.Replace(c, '_');
+                if (c != Path.DirectorySeparatorChar && c != Path.AltDirectorySeparatorChar)
+                {
+                    fileName = fileName.Replace(c, '_');
+                }
             }
 
             return fileName;

@@ -225,11 +225,11 @@ namespace SeldaNix.Utilities.AppDomainUtils
                 string folderName = Folder;
                 for (int i = 0; i < folderNames.Length; i++)
                 {
-                    folderName += "\\" + folderNames[i];
                     if (!Directory.Exists(folderName))
                     {
                         Directory.CreateDirectory(folderName);
                     }
+                    folderName += "\\" + folderNames[i];
                 }
             }
             String sFileFullName = subDataFolderPath + "\\" + FileName;
