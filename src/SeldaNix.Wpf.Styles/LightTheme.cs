@@ -1,0 +1,13 @@
+using System;
+using System.Windows;
+
+namespace SeldaNix.Wpf.Styles
+{
+    internal class LightTheme : IThemeResources
+    {
+        public ResourceDictionary Resources { get; } = new ResourceDictionary
+        {
+            Source = new Uri("/SeldaNix.Revit.FramingExtensions4D;component/SeldaNix.Wpf.Styles/Themes/Light.xaml", UriKind.Relative)
+        };
+    }
+}
