@@ -71,9 +71,7 @@ namespace SeldaNix.Utilities.AppDomainUtils
 
             String ProductFolder = ConfigAppDomain.GetValue("ApplicationData_ProductE69", StandardProduct_Resource);
 
-            var subFolderName = toolName;
-
-            var subDataFolder = Path.Combine(ProductFolder, subFolderName);
+            var subDataFolder = Path.Combine(ProductFolder, toolName);
             String subDataFolderPath = Path.Combine(sAppDataFolder, subDataFolder);
 
             if(createIfNotExist && (InputOutputUtilities.DirectoryExists(subDataFolderPath) == false))
@@ -218,8 +216,7 @@ namespace SeldaNix.Utilities.AppDomainUtils
 
         public static String GetFileNameInFolder(String FileName, string Folder, FileExistsAction fileExistsAction)
         {
-            var subDataFolderPath = Folder;
-            if (!Directory.Exists(subDataFolderPath))
+            if (!Directory.Exists(Folder))
             {
                 string[] folderNames = FileName.Split('\\');
                 string folderName = Folder;
@@ -232,7 +229,7 @@ namespace SeldaNix.Utilities.AppDomainUtils
                     folderName += "\\" + folderNames[i];
                 }
             }
-            String sFileFullName = subDataFolderPath + "\\" + FileName;
+            String sFileFullName = Folder + "\\" + FileName;
             if (File.Exists(sFileFullName))
             {
                 switch (fileExistsAction)
@@ -253,7 +250,7 @@ namespace SeldaNix.Utilities.AppDomainUtils
                                 String newFileName = Path.GetFileNameWithoutExtension(FileName)
                                                      + i.ToString() + Path.GetExtension(FileName);
 
-                                sFileFullName = Path.Combine(subDataFolderPath, newFileName);
+                                sFileFullName = Path.Combine(Folder, newFileName);
                                 i++;
                             } while (File.Exists(sFileFullName));
                         }
@@ -266,7 +263,7 @@ namespace SeldaNix.Utilities.AppDomainUtils
                                 String newFileName = Path.GetFileNameWithoutExtension(FileName)
                                                      + i.ToString() + Path.GetExtension(FileName);
 
-                                sFileFullName = Path.Combine(subDataFolderPath, newFileName);
+                                sFileFullName = Path.Combine(Folder, newFileName);
                                 i++;
                             } while (File.Exists(sFileFullName));
                         }
@@ -281,9 +278,7 @@ namespace SeldaNix.Utilities.AppDomainUtils
         {
             var StandardProduct_Resource = Properties.Resources.ApplicationData_ProductE69;
 
-            String ProductFolder = ConfigAppDomain.GetValue("ApplicationData_ProductE69", StandardProduct_Resource);
-
-            return ProductFolder;
+            return ConfigAppDomain.GetValue("ApplicationData_ProductE69", StandardProduct_Resource);
         }
 
         public static String GetFolderNameInFolder(String FolderName, string Folder, FileExistsAction fileExistsAction)
@@ -441,11 +436,9 @@ namespace SeldaNix.Utilities.AppDomainUtils
         {
             String subDataFolder = Path.Combine(productFolder, subProductFolder);
 
-            String fullPath = GetFullPath(
+            return GetFullPath(
                 Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
                     subDataFolder), sFileName, FileExistsAction.None);
-
-            return fullPath;
         }
 
         public static String GetFullPath(String folder, String FileName, FileExistsAction fileExistsAction)
@@ -560,9 +553,7 @@ namespace SeldaNix.Utilities.AppDomainUtils
 
         public static bool CheckWritePermissionsInApplicationDataFolder(string folder)
         {
-            var sAppDataFolder = folder;
-
-            String sFileName = sAppDataFolder + "\\test_Permissions.txt";
+            String sFileName = folder + "\\test_Permissions.txt";
 
             if (Directory.Exists(folder))
             {

@@ -12,7 +12,7 @@ namespace SeldaNix.Utilities.AppDomainUtils
     {
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE69.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE69.LibraryPathFull", "");
         }
 
         public static void SetComponentLibaryPath(string path)
@@ -28,7 +28,7 @@ namespace SeldaNix.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE69.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE69.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -46,7 +46,7 @@ namespace SeldaNix.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("SeldaNix.Domain.LibraryPath", "").ToString();
+                return GetValue("SeldaNix.Domain.LibraryPath", "");
             }
             catch
             {
@@ -59,7 +59,7 @@ namespace SeldaNix.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             {
@@ -173,7 +173,7 @@ namespace SeldaNix.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE69.ComponentDisplayName", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE69.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction(string value)
@@ -183,12 +183,12 @@ namespace SeldaNix.Utilities.AppDomainUtils
 
         public static string GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE69.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE69.ActiveFunction", "");
         }
 
         public static string GetComponentName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE69.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE69.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -198,7 +198,7 @@ namespace SeldaNix.Utilities.AppDomainUtils
 
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE69.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE69.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -208,7 +208,7 @@ namespace SeldaNix.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE69.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE69.ProgramDataForlder", "");
         }
 
 
