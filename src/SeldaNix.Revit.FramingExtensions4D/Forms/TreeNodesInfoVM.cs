@@ -332,7 +332,7 @@ namespace SeldaNix.Revit.FramingExtensions4D.Forms
         public TreeNodesInfoVM(DataClasses.FrameHostType ft, StructuralMaterialType mt = StructuralMaterialType.Wood) : this()
         {
             this.Ft = ft;
-            if (ft != 0)
+            if (ft != DataClasses.FrameHostType.WallFrame)
             {
                 if (ft == DataClasses.FrameHostType.RoofFrame)
                 {
@@ -347,18 +347,16 @@ namespace SeldaNix.Revit.FramingExtensions4D.Forms
             {
                 _nogging.ResourceImage = "pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Bridging.png";
                 _nogging.TAG = "Nogging";
-                var s3 = "Bridging";
-                _nogging.PreviewResourceImage = s3;
+                _nogging.PreviewResourceImage = "Bridging";
                 _nogging2.ResourceImage = "pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Bridging.png";
                 _nogging2.TAG = "Nogging";
             }
-            var s2 = "Bridging";
-            _nogging2.PreviewResourceImage = s2;
-            if (ft != 0)
+            _nogging2.PreviewResourceImage = "Bridging";
+            if (ft != DataClasses.FrameHostType.WallFrame)
             {
-                var s = ft.ToString();
-                _nogging.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}\\Noging.png";
-                _nogging2.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}\\ContinuousNoging.png";
+                var frameHostName = ft.ToString();
+                _nogging.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{frameHostName}\\Noging.png";
+                _nogging2.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{frameHostName}\\ContinuousNoging.png";
             }
         }
 
@@ -415,20 +413,19 @@ namespace SeldaNix.Revit.FramingExtensions4D.Forms
             treeNodesInfoVM.TConnection.IsVisible = false;
             treeNodesInfoVM.VConnection.IsVisible = false;
             treeNodesInfoVM.Ridge.DisplayName = FramingLocalizationUtils.GetString("globalCaptionRidgeStudFloor");
-            var s = "Floor";
-            treeNodesInfoVM.WallFraming.PreviewResourceImage = s + treeNodesInfoVM.WallFraming.PreviewResourceImage;
-            treeNodesInfoVM.WindowFraming.PreviewResourceImage = s + treeNodesInfoVM.WindowFraming.PreviewResourceImage;
-            treeNodesInfoVM.DoorFraming.PreviewResourceImage = s + treeNodesInfoVM.DoorFraming.PreviewResourceImage;
-            treeNodesInfoVM.OpeningFraming.PreviewResourceImage = s + treeNodesInfoVM.OpeningFraming.PreviewResourceImage;
-            treeNodesInfoVM.LConnection.PreviewResourceImage = s + treeNodesInfoVM.LConnection.PreviewResourceImage;
-            treeNodesInfoVM.TConnection.PreviewResourceImage = s + treeNodesInfoVM.TConnection.PreviewResourceImage;
-            treeNodesInfoVM.FConnection.PreviewResourceImage = s + treeNodesInfoVM.FConnection.PreviewResourceImage;
-            treeNodesInfoVM.VConnection.PreviewResourceImage = s + treeNodesInfoVM.VConnection.PreviewResourceImage;
-            treeNodesInfoVM.Ridge.PreviewResourceImage = s + treeNodesInfoVM.Ridge.PreviewResourceImage;
-            treeNodesInfoVM.Nogging.PreviewResourceImage = s + treeNodesInfoVM.Nogging.PreviewResourceImage;
-            treeNodesInfoVM.Nogging2.PreviewResourceImage = s + treeNodesInfoVM.Nogging2.PreviewResourceImage;
-            treeNodesInfoVM.VerticalNogging.PreviewResourceImage = s + treeNodesInfoVM.VerticalNogging.PreviewResourceImage;
-            treeNodesInfoVM.Brace.PreviewResourceImage = treeNodesInfoVM.Brace.PreviewResourceImage;
+            var previewPrefix = "Floor";
+            treeNodesInfoVM.WallFraming.PreviewResourceImage = previewPrefix + treeNodesInfoVM.WallFraming.PreviewResourceImage;
+            treeNodesInfoVM.WindowFraming.PreviewResourceImage = previewPrefix + treeNodesInfoVM.WindowFraming.PreviewResourceImage;
+            treeNodesInfoVM.DoorFraming.PreviewResourceImage = previewPrefix + treeNodesInfoVM.DoorFraming.PreviewResourceImage;
+            treeNodesInfoVM.OpeningFraming.PreviewResourceImage = previewPrefix + treeNodesInfoVM.OpeningFraming.PreviewResourceImage;
+            treeNodesInfoVM.LConnection.PreviewResourceImage = previewPrefix + treeNodesInfoVM.LConnection.PreviewResourceImage;
+            treeNodesInfoVM.TConnection.PreviewResourceImage = previewPrefix + treeNodesInfoVM.TConnection.PreviewResourceImage;
+            treeNodesInfoVM.FConnection.PreviewResourceImage = previewPrefix + treeNodesInfoVM.FConnection.PreviewResourceImage;
+            treeNodesInfoVM.VConnection.PreviewResourceImage = previewPrefix + treeNodesInfoVM.VConnection.PreviewResourceImage;
+            treeNodesInfoVM.Ridge.PreviewResourceImage = previewPrefix + treeNodesInfoVM.Ridge.PreviewResourceImage;
+            treeNodesInfoVM.Nogging.PreviewResourceImage = previewPrefix + treeNodesInfoVM.Nogging.PreviewResourceImage;
+            treeNodesInfoVM.Nogging2.PreviewResourceImage = previewPrefix + treeNodesInfoVM.Nogging2.PreviewResourceImage;
+            treeNodesInfoVM.VerticalNogging.PreviewResourceImage = previewPrefix + treeNodesInfoVM.VerticalNogging.PreviewResourceImage;
             return treeNodesInfoVM;
         }
 
@@ -470,20 +467,19 @@ namespace SeldaNix.Revit.FramingExtensions4D.Forms
             treeNodesInfoVM.TConnection.IsVisible = false;
             treeNodesInfoVM.VConnection.IsVisible = false;
             treeNodesInfoVM.Ridge.DisplayName = FramingLocalizationUtils.GetString("globalCaptionRidgeStudFloor");
-            var s = "Roof";
-            treeNodesInfoVM.WallFraming.PreviewResourceImage = s + treeNodesInfoVM.WallFraming.PreviewResourceImage;
-            treeNodesInfoVM.WindowFraming.PreviewResourceImage = s + treeNodesInfoVM.WindowFraming.PreviewResourceImage;
-            treeNodesInfoVM.DoorFraming.PreviewResourceImage = s + treeNodesInfoVM.DoorFraming.PreviewResourceImage;
-            treeNodesInfoVM.OpeningFraming.PreviewResourceImage = s + treeNodesInfoVM.OpeningFraming.PreviewResourceImage;
-            treeNodesInfoVM.LConnection.PreviewResourceImage = s + treeNodesInfoVM.LConnection.PreviewResourceImage;
-            treeNodesInfoVM.TConnection.PreviewResourceImage = s + treeNodesInfoVM.TConnection.PreviewResourceImage;
-            treeNodesInfoVM.FConnection.PreviewResourceImage = s + treeNodesInfoVM.FConnection.PreviewResourceImage;
-            treeNodesInfoVM.VConnection.PreviewResourceImage = s + treeNodesInfoVM.VConnection.PreviewResourceImage;
-            treeNodesInfoVM.Ridge.PreviewResourceImage = s + treeNodesInfoVM.Ridge.PreviewResourceImage;
-            treeNodesInfoVM.Nogging.PreviewResourceImage = s + treeNodesInfoVM.Nogging.PreviewResourceImage;
-            treeNodesInfoVM.Nogging2.PreviewResourceImage = s + treeNodesInfoVM.Nogging2.PreviewResourceImage;
-            treeNodesInfoVM.VerticalNogging.PreviewResourceImage = s + treeNodesInfoVM.VerticalNogging.PreviewResourceImage;
-            treeNodesInfoVM.Brace.PreviewResourceImage = treeNodesInfoVM.Brace.PreviewResourceImage;
+            var previewPrefix = "Roof";
+            treeNodesInfoVM.WallFraming.PreviewResourceImage = previewPrefix + treeNodesInfoVM.WallFraming.PreviewResourceImage;
+            treeNodesInfoVM.WindowFraming.PreviewResourceImage = previewPrefix + treeNodesInfoVM.WindowFraming.PreviewResourceImage;
+            treeNodesInfoVM.DoorFraming.PreviewResourceImage = previewPrefix + treeNodesInfoVM.DoorFraming.PreviewResourceImage;
+            treeNodesInfoVM.OpeningFraming.PreviewResourceImage = previewPrefix + treeNodesInfoVM.OpeningFraming.PreviewResourceImage;
+            treeNodesInfoVM.LConnection.PreviewResourceImage = previewPrefix + treeNodesInfoVM.LConnection.PreviewResourceImage;
+            treeNodesInfoVM.TConnection.PreviewResourceImage = previewPrefix + treeNodesInfoVM.TConnection.PreviewResourceImage;
+            treeNodesInfoVM.FConnection.PreviewResourceImage = previewPrefix + treeNodesInfoVM.FConnection.PreviewResourceImage;
+            treeNodesInfoVM.VConnection.PreviewResourceImage = previewPrefix + treeNodesInfoVM.VConnection.PreviewResourceImage;
+            treeNodesInfoVM.Ridge.PreviewResourceImage = previewPrefix + treeNodesInfoVM.Ridge.PreviewResourceImage;
+            treeNodesInfoVM.Nogging.PreviewResourceImage = previewPrefix + treeNodesInfoVM.Nogging.PreviewResourceImage;
+            treeNodesInfoVM.Nogging2.PreviewResourceImage = previewPrefix + treeNodesInfoVM.Nogging2.PreviewResourceImage;
+            treeNodesInfoVM.VerticalNogging.PreviewResourceImage = previewPrefix + treeNodesInfoVM.VerticalNogging.PreviewResourceImage;
             return treeNodesInfoVM;
         }
 
@@ -599,38 +595,36 @@ namespace SeldaNix.Revit.FramingExtensions4D.Forms
             logInfo.VerticalNogging.DisplayName = FramingLocalizationUtils.GetString("globalCaptionVerticalSiding");
 
            
-            if (ft != 0)
+            if (ft != DataClasses.FrameHostType.WallFrame)
             {
-                var s2 = "Floor";
+                var host = "Floor";
                 if (ft == DataClasses.FrameHostType.RoofFrame)
                 {
-                    s2 = "Roof";
+                    host = "Roof";
                 }
-                var s = s2;
 
-                logInfo.CommonSettings.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Flooring\\Common_Settings.png";
+                logInfo.CommonSettings.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Flooring\\Common_Settings.png";
                 logInfo.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
-                logInfo.WallFraming.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Flooring\\Wall_Framing.png";
-                logInfo.WindowFraming.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Flooring\\Window_Framing.png";
+                logInfo.WallFraming.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Flooring\\Wall_Framing.png";
+                logInfo.WindowFraming.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Flooring\\Window_Framing.png";
                 logInfo.WindowFraming.PreviewResourceImage = "LogOpeningFrame";
-                logInfo.DoorFraming.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Flooring\\Door_Framing.png";
+                logInfo.DoorFraming.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Flooring\\Door_Framing.png";
                 logInfo.DoorFraming.PreviewResourceImage = "LogOpeningFrame";
-                logInfo.OpeningFraming.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Flooring\\Opening_Framing.png";
+                logInfo.OpeningFraming.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Flooring\\Opening_Framing.png";
                 logInfo.OpeningFraming.PreviewResourceImage = "LogOpeningFrame";
-                logInfo.LConnection.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Flooring\\L_Connections.png";
-                logInfo.TConnection.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Flooring\\T_Connections.png";
-                logInfo.FConnection.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Flooring\\Free_End_Connection.png";
-                logInfo.VConnection.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Flooring\\V_Connections.png";
-                logInfo.Ridge.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Flooring\\Ridge.png";
+                logInfo.LConnection.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Flooring\\L_Connections.png";
+                logInfo.TConnection.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Flooring\\T_Connections.png";
+                logInfo.FConnection.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Flooring\\Free_End_Connection.png";
+                logInfo.VConnection.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Flooring\\V_Connections.png";
+                logInfo.Ridge.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Flooring\\Ridge.png";
                 logInfo.Nogging.PreviewResourceImage = "LogOpeningFrame";
-                logInfo.Nogging.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Flooring\\Common_Settings.png";
+                logInfo.Nogging.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Flooring\\Common_Settings.png";
                 logInfo.Nogging2.PreviewResourceImage = "LogOpeningFrame";
-                var s4 = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Flooring\\Common_Settings.png";
-                logInfo.Nogging2.ResourceImage = s4;
+                logInfo.Nogging2.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Flooring\\Common_Settings.png";
                 logInfo.VerticalNogging.PreviewResourceImage = "LogOpeningFrame";
-                logInfo.VerticalNogging.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Flooring\\FLFlooring.png";
+                logInfo.VerticalNogging.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Flooring\\FLFlooring.png";
                 logInfo.Nogging2.DisplayName = "Flooring";
-                logInfo.Brace.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Flooring\\Bracing.png";
+                logInfo.Brace.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Flooring\\Bracing.png";
 
                 logInfo.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
                 logInfo.WallFraming.IsVisible = true;
@@ -647,9 +641,9 @@ namespace SeldaNix.Revit.FramingExtensions4D.Forms
                 logInfo.Nogging.IsVisible = IsHorizontalNoggingVisible(logInfo.Ct);
                 logInfo.VerticalNogging.DisplayName = FramingLocalizationUtils.GetString("glocalCaptionLongitudinalFlooring");
                 logInfo.Nogging.DisplayName = FramingLocalizationUtils.GetString("glocalCaptionTransverseFlooring");
-                logInfo.VerAdditionalElements.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}Frame\\AddVer.png";
-                logInfo.HorAdditionalElements.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}Frame\\AddHor.png";
-                logInfo.CutOpenings.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}Frame\\CutOpenings.png";
+                logInfo.VerAdditionalElements.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}Frame\\AddVer.png";
+                logInfo.HorAdditionalElements.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}Frame\\AddHor.png";
+                logInfo.CutOpenings.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}Frame\\CutOpenings.png";
                 
             }
             else
@@ -657,8 +651,7 @@ namespace SeldaNix.Revit.FramingExtensions4D.Forms
                 logInfo.VerticalNogging.PreviewResourceImage = "VerticalSidingOpeningFrame";
                 logInfo.VerticalNogging.ResourceImage = "pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\VerticalSiding\\Noging.png";
                 logInfo.Nogging2.PreviewResourceImage = "NoggingNotAlternating";
-                var s3 = "pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Noging.png";
-                logInfo.Nogging2.ResourceImage = s3;
+                logInfo.Nogging2.ResourceImage = "pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Noging.png";
                 logInfo.VerticalNogging.ResourceImage = "pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\VerticalSiding\\VerticalNoging.png";
                 logInfo.DoorFraming.PreviewResourceImage = "LogWallFraming_Bottom_Plate_Cut";
                 logInfo.LConnection.PreviewResourceImage = "LogOpeningFrame";
@@ -720,27 +713,27 @@ namespace SeldaNix.Revit.FramingExtensions4D.Forms
             sidingInfo.FConnection.PreviewResourceImage = "BattenOpeningFrame";
             sidingInfo.VConnection.PreviewResourceImage = "BattenOpeningFrame";
 
-            if (ft != 0)
+            if (ft != DataClasses.FrameHostType.WallFrame)
             {
-                string s = "Floor";
+                string host = "Floor";
                 if (ft == DataClasses.FrameHostType.RoofFrame)
                 {
-                    s = "Roof";
+                    host = "Roof";
                 }
-                sidingInfo.CommonSettings.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Batten\\Common_Settings.png";
-                sidingInfo.WallFraming.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Batten\\Wall_Framing.png";
-                sidingInfo.WindowFraming.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Batten\\Window_Framing.png";
-                sidingInfo.DoorFraming.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Batten\\Door_Framing.png";
-                sidingInfo.OpeningFraming.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Batten\\Opening_Framing.png";
-                sidingInfo.LConnection.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Batten\\L_Connections.png";
-                sidingInfo.TConnection.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Batten\\T_Connections.png";
-                sidingInfo.FConnection.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Batten\\Free_End_Connection.png";
-                sidingInfo.VConnection.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Batten\\V_Connections.png";
-                sidingInfo.Ridge.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Batten\\Ridge.png";
-                sidingInfo.Nogging.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Batten\\Noging.png";
-                sidingInfo.Nogging2.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Batten\\Noging.png";
-                sidingInfo.VerticalNogging.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}Frame\\ContinuousNoging.png";
-                sidingInfo.Brace.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Batten\\Bracing.png";
+                sidingInfo.CommonSettings.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Batten\\Common_Settings.png";
+                sidingInfo.WallFraming.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Batten\\Wall_Framing.png";
+                sidingInfo.WindowFraming.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Batten\\Window_Framing.png";
+                sidingInfo.DoorFraming.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Batten\\Door_Framing.png";
+                sidingInfo.OpeningFraming.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Batten\\Opening_Framing.png";
+                sidingInfo.LConnection.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Batten\\L_Connections.png";
+                sidingInfo.TConnection.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Batten\\T_Connections.png";
+                sidingInfo.FConnection.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Batten\\Free_End_Connection.png";
+                sidingInfo.VConnection.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Batten\\V_Connections.png";
+                sidingInfo.Ridge.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Batten\\Ridge.png";
+                sidingInfo.Nogging.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Batten\\Noging.png";
+                sidingInfo.Nogging2.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Batten\\Noging.png";
+                sidingInfo.VerticalNogging.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}Frame\\ContinuousNoging.png";
+                sidingInfo.Brace.ResourceImage = $"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Batten\\Bracing.png";
 
                 sidingInfo.CommonSettings.PreviewResourceImage = "BattenWallFrame";
                 sidingInfo.Nogging.DisplayName = "Batten";
@@ -946,26 +939,26 @@ namespace SeldaNix.Revit.FramingExtensions4D.Forms
 
         public string GetPreviewImage(string tag, Classes.Mark.StudType studType)
         {
-            string s = "";
+            string prefix = "";
             switch (Ct)
             {
                 case DataClasses.DefaultConfig.Config.ConfigurationType.VerticalSiding:
-                    s = "VerticalSiding";
+                    prefix = "VerticalSiding";
                     break;
 
                 case DataClasses.DefaultConfig.Config.ConfigurationType.WoodLog:
                 case DataClasses.DefaultConfig.Config.ConfigurationType.Siding:
-                    s = "Log";
+                    prefix = "Log";
                     break;
 
                 case DataClasses.DefaultConfig.Config.ConfigurationType.Batting:
-                    s = "Batten";
+                    prefix = "Batten";
                     break;
 
                 case DataClasses.DefaultConfig.Config.ConfigurationType.Wood:
-                    if (Ft != 0)
+                    if (Ft != DataClasses.FrameHostType.WallFrame)
                     {
-                        s = "Floor";
+                        prefix = "Floor";
                     }
                     break;
             }
@@ -979,31 +972,31 @@ namespace SeldaNix.Revit.FramingExtensions4D.Forms
                             switch (studType)
                             {
                                 case Classes.Mark.StudType.HeaderStud:
-                                    return $"{s}WindowFraming_Header";
+                                    return $"{prefix}WindowFraming_Header";
 
                                 case Classes.Mark.StudType.KingStud:
-                                    return $"{s}WindowFraming_King_Studs";
+                                    return $"{prefix}WindowFraming_King_Studs";
 
                                 case Classes.Mark.StudType.SillStud:
-                                    return $"{s}WindowFraming_Sill";
+                                    return $"{prefix}WindowFraming_Sill";
 
                                 case Classes.Mark.StudType.TrimmerStud:
-                                    return $"{s}WindowFraming_Trimmer_Studs";
+                                    return $"{prefix}WindowFraming_Trimmer_Studs";
 
                                 case Classes.Mark.StudType.TopTrimmerStud:
-                                    return $"{s}WindowFraming_Top_Trimmer_Studs";
+                                    return $"{prefix}WindowFraming_Top_Trimmer_Studs";
 
                                 case Classes.Mark.StudType.BottomCripleStud:
-                                    return $"{s}WindowFraming_Bottom_Cripple_Studs";
+                                    return $"{prefix}WindowFraming_Bottom_Cripple_Studs";
 
                                 case Classes.Mark.StudType.TopCrippleStud:
-                                    return $"{s}WindowFraming_Top_Cripple_Studs";
+                                    return $"{prefix}WindowFraming_Top_Cripple_Studs";
 
                                 case Classes.Mark.StudType.BottomTrimmerStud:
-                                    return $"{s}WindowFraming_Bottom_Trimmer_Studs";
+                                    return $"{prefix}WindowFraming_Bottom_Trimmer_Studs";
 
                                 case Classes.Mark.StudType.TopSupportHeaderStud:
-                                    return $"{s}WindowFraming_Header";
+                                    return $"{prefix}WindowFraming_Header";
                             }
                             return WindowFraming.PreviewResourceImage;
                         }
@@ -1012,25 +1005,25 @@ namespace SeldaNix.Revit.FramingExtensions4D.Forms
                             switch (studType)
                             {
                                 case Classes.Mark.StudType.HeaderStud:
-                                    return $"{s}DoorFraming_Header";
+                                    return $"{prefix}DoorFraming_Header";
 
                                 case Classes.Mark.StudType.KingStud:
-                                    return $"{s}DoorFraming_King_Studs";
+                                    return $"{prefix}DoorFraming_King_Studs";
 
                                 case Classes.Mark.StudType.SillStud:
-                                    return $"{s}WindowFraming_Sill";
+                                    return $"{prefix}WindowFraming_Sill";
 
                                 case Classes.Mark.StudType.TrimmerStud:
-                                    return $"{s}DoorFraming_Trimmer_Studs";
+                                    return $"{prefix}DoorFraming_Trimmer_Studs";
 
                                 case Classes.Mark.StudType.TopTrimmerStud:
-                                    return $"{s}DoorFraming_Top_Trimmer_Studs";
+                                    return $"{prefix}DoorFraming_Top_Trimmer_Studs";
 
                                 case Classes.Mark.StudType.TopCrippleStud:
-                                    return $"{s}DoorFraming_Top_Cripple_Studs";
+                                    return $"{prefix}DoorFraming_Top_Cripple_Studs";
 
                                 case Classes.Mark.StudType.TopSupportHeaderStud:
-                                    return $"{s}DoorFraming_Header";
+                                    return $"{prefix}DoorFraming_Header";
                             }
                             return DoorFraming.PreviewResourceImage;
                         }
@@ -1038,26 +1031,26 @@ namespace SeldaNix.Revit.FramingExtensions4D.Forms
                         switch (studType)
                         {
                             case Classes.Mark.StudType.TopStud:
-                                return $"{s}WallFraming_Top_Plate";
+                                return $"{prefix}WallFraming_Top_Plate";
 
                             case Classes.Mark.StudType.BottomStud:
                                 switch (tag)
                                 {
                                     case "Bottom_Plate_Cut":
-                                        return $"{s}WallFraming_Bottom_Plate_Cut";
+                                        return $"{prefix}WallFraming_Bottom_Plate_Cut";
 
                                     case "Bottom_Plate__Not_Cut":
-                                        return $"{s}WallFraming_Bottom_Plate__Not_Cut";
+                                        return $"{prefix}WallFraming_Bottom_Plate__Not_Cut";
                                 }
-                                return $"{s}WallFraming_Bottom_Plate";
+                                return $"{prefix}WallFraming_Bottom_Plate";
 
                             case Classes.Mark.StudType.NoggingStud:
-                                return s + tag;
+                                return prefix + tag;
 
                             case Classes.Mark.StudType.VerticalStud:
-                                return $"{s}WallFraming_Vertical_Stud";
+                                return $"{prefix}WallFraming_Vertical_Stud";
                         }
-                        return $"{s}OpeningFrame";
+                        return $"{prefix}OpeningFrame";
                 }
             }
             catch
@@ -1091,13 +1084,13 @@ namespace SeldaNix.Revit.FramingExtensions4D.Forms
                                     var name = GetTabName(Ct, param.TAG, param.GroupName, param.StudsType, mt);
                                     switch (param)
                                     {
-                                        case NoggingInfoVM no:
+                                        case NoggingInfoVM noggingInfo:
                                             {
-                                                param.DisplayName = name + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(no.Index); break;
+                                                param.DisplayName = name + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfo.Index); break;
                                             }
-                                        case NoggingBlockVm nB:
+                                        case NoggingBlockVm noggingBlock:
                                             {
-                                                param.DisplayName = name + nB.GetIndexString(); break;
+                                                param.DisplayName = name + noggingBlock.GetIndexString(); break;
                                             }
                                         default:
                                             param.DisplayName = name; break;
@@ -1111,23 +1104,23 @@ namespace SeldaNix.Revit.FramingExtensions4D.Forms
                                         {
                                             if (item.ValueObject is ObservableCollectionEx<DataClasses.DefaultConfig.IRuleParameterExtendedProvider> noggings)
                                             {
-                                                foreach (var no in noggings)
+                                                foreach (var nogging in noggings)
                                                 {
-                                                    if (no == null || no.TAG == "CustomHeaderSill"  || no.TAG == "CustomDisplayName")
+                                                    if (nogging == null || nogging.TAG == "CustomHeaderSill"  || nogging.TAG == "CustomDisplayName")
                                                     { continue; }
-                                                    var name = GetTabName(Ct, no.TAG, no.GroupName, no.StudsType, mt);
-                                                    switch (no)
+                                                    var name = GetTabName(Ct, nogging.TAG, nogging.GroupName, nogging.StudsType, mt);
+                                                    switch (nogging)
                                                     {
-                                                        case NoggingInfoVM no2:
+                                                        case NoggingInfoVM noggingInfo:
                                                             {
-                                                                no.DisplayName = name + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(no2.Index); break;
+                                                                nogging.DisplayName = name + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfo.Index); break;
                                                             }
-                                                        case NoggingBlockVm nB:
+                                                        case NoggingBlockVm noggingBlock:
                                                             {
-                                                                no.DisplayName = name + nB.GetIndexString(); break;
+                                                                nogging.DisplayName = name + noggingBlock.GetIndexString(); break;
                                                             }
                                                         default:
-                                                            no.DisplayName = name; break;
+                                                            nogging.DisplayName = name; break;
                                                     }
                                                 }
                                             }
