@@ -55,15 +55,15 @@ public class VisibilityVM : INotifyPropertyChanged
     {
         PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
     }
-    private bool _isMainGeomentryFrontEnabled = true;
+    private bool _isMainGeomentryFrontReadOnly = true;
 
     [XmlIgnore]
     public bool IsMainGeomentryFrontReadOnly
     {
-        get => _isMainGeomentryFrontEnabled;
+        get => _isMainGeomentryFrontReadOnly;
         set
         {
-            _isMainGeomentryFrontEnabled = value;
+            _isMainGeomentryFrontReadOnly = value;
             OnPropertyChanged(nameof(IsMainGeomentryFrontReadOnly));
         }
     }

@@ -176,10 +176,10 @@ namespace SeldaNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
 
 
             var nodeNameDivisionProfile = Ac.Mui.Localization.GetString("globalCaptionDivisionProfile");
-            var tabProviderSheathingInner = new ObservableCollectionEx<ITreeViewTabProvider> { divisionProfileSingleTabProvider };
+            var tabProviderDivisionProfile = new ObservableCollectionEx<ITreeViewTabProvider> { divisionProfileSingleTabProvider };
             var divisionProfile = new TreeViewNodeProvider(
                 nodeNameDivisionProfile,
-                tabProviderSheathingInner,
+                tabProviderDivisionProfile,
                 "DivisionProfile")
             {
                 ImageResourceName = TreeImagesBasePathPartConf +
@@ -364,10 +364,10 @@ namespace SeldaNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             var cncNailingTab = new CncNailingTab { DisplayName = Ac.Mui.Localization.GetString("globalCaptionPartCncNailing") };
             cncNailingTab.Data = partConfigurationVm.CncNailingSettings;
 
-            var nodeCncNailing = Ac.Mui.Localization.GetString("globalCaptionPartCncNailing");
+            var nodeNameCncNailing = Ac.Mui.Localization.GetString("globalCaptionPartCncNailing");
             var tabProviderCnc = new ObservableCollectionEx<ITreeViewTabProvider> { cncNailingTab, };
             var cncNailingNode = new TreeViewNodeProvider(
-                nodeCncNailing,
+                nodeNameCncNailing,
                 tabProviderCnc,
                 "SheathingCncNailing")
             {
