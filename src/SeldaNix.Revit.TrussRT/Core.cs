@@ -17,9 +17,8 @@ namespace SeldaNix.Revit.TrussRT
             FamilyInstance gridfamilyInstance = null;
             foreach (Element e in selectedElements)
             {
-                if (e is FamilyInstance)
+                if (e is FamilyInstance fi)
                 {
-                    FamilyInstance fi = (FamilyInstance)e;
                     if (StringUtils.CompareByLeft(fi.Symbol.Family.Name, FAMILY_GRID_LEFTPART))
                     {
                         gridfamilyInstance = fi;

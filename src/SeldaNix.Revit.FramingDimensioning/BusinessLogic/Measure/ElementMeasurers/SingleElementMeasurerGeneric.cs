@@ -23,7 +23,7 @@ namespace SeldaNix.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasur
         }
         public IEnumerable<Dimension> Measure(Element item)
         {
-            IList<Dimension> list=null;
+            IList<Dimension> dimensions=null;
 
             if (item != null)
             {
@@ -38,10 +38,10 @@ namespace SeldaNix.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasur
                 }
 
                 elementMeasurerGeneric.Dimensioner.DimensionType = _dimensionTypeProvider.GetDimensionType(_measurementRule.DimensionType.Id);
-                list = elementMeasurerGeneric.MeasureElement(item, _measurementRule,_view);
+                dimensions = elementMeasurerGeneric.MeasureElement(item, _measurementRule,_view);
             }
 
-            return list;
+            return dimensions;
         }
     }
 }

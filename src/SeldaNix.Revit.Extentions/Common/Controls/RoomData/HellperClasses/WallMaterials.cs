@@ -26,7 +26,6 @@ namespace SeldaNix.Revit.Extentions.Common.Controls.RoomData.HellperClasses
 						while (ienum.MoveNext())
 						{
 							CompoundStructureLayer layer = ienum.Current as CompoundStructureLayer;
-							ElementIdWrapper materialId = ElementIdWrapper.Create(id);
 							Element materialElement = CollectorUtils.GetElement(oWall.Document, layer.MaterialId.IntOrLong());
 							if (materialElement is Material)
 							{
@@ -55,7 +54,6 @@ namespace SeldaNix.Revit.Extentions.Common.Controls.RoomData.HellperClasses
 						while (ienum.MoveNext())
 						{
 							CompoundStructureLayer layer = ienum.Current as CompoundStructureLayer;
-							ElementIdWrapper materialId = ElementIdWrapper.Create(id);
 							Element materialElement = CollectorUtils.GetElement(oWall.Document, layer.MaterialId.IntOrLong());
 							if (materialElement is Material)
 							{
