@@ -1,5 +1,4 @@
 using System;
-using System.Collections.ObjectModel;
 using System.Windows.Controls.Primitives;
 using Ac.Mui;
 using SeldaNix.CommonControls.UI.TreeConfiguration;
@@ -64,7 +63,7 @@ namespace SeldaNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
       node.Data = node;
 
       foreach (SheetingTrimmingConfig configItem in _config.ConfigItems)
-        ((Collection<ITreeViewTabProvider>) node.TabsProvider).Add(CreateTab(configItem));
+        node.TabsProvider.Add(CreateTab(configItem));
 
       return node;
     }
@@ -91,7 +90,7 @@ namespace SeldaNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
         if (!(_mainView.NodeData is TreeViewNodeProvider node)) return;
 
         SheetingTrimmingConfig configItem =
-          ObjectCopier.CloneXML(((TreeViewTabProviderBase) tabsProvider).Data as SheetingTrimmingConfig);
+          ObjectCopier.CloneXML(tabsProvider.Data as SheetingTrimmingConfig);
         if (configItem == null) return;
 
         configItem.Uid = Guid.NewGuid().ToString();
@@ -119,7 +118,7 @@ namespace SeldaNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
 
         if (!(_mainView.NodeData is TreeViewNodeProvider node)) return;
 
-        _config.ConfigItems.Remove(((TreeViewTabProviderBase) tabsProvider).Data as SheetingTrimmingConfig);
+        _config.ConfigItems.Remove(tabsProvider.Data as SheetingTrimmingConfig);
 
         int index = node.TabsProvider.IndexOf(tabsProvider);
 
