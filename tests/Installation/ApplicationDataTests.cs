@@ -42,6 +42,8 @@ namespace SeldaNix.Tests.Installation
             string folder = Path.Combine(_appData, "New");
             File.WriteAllText(GetFileNameInFolder("b.xml", folder, FileExistsAction.None), "x");
             Assert.True(Directory.Exists(folder));
+            Assert.True(CheckWritePermissionsInApplicationDataFolder(folder));
+            Assert.False(CheckWritePermissionsInApplicationDataFolder(Path.Combine(folder, "Missing")));
 
             ConfigAppDomain.SetValue("ApplicationData_SubProductE69", "CLT");
             ConfigAppDomain.SetValue("ApplicationData_SubProductE69StaticFolder", "Static");
@@ -65,8 +67,16 @@ namespace SeldaNix.Tests.Installation
             RenameFile("settings.xml", "renamed.xml");
             Assert.False(File.Exists(GetFilePath("settings.xml")));
             Assert.Equal(3, ((Settings)DeserializeXml(typeof(Settings), "renamed.xml")).Count);
+            Assert.False(RenameFile("missing.xml", "renamed.xml"));
+            Assert.Equal(3, ((Settings)DeserializeXml(typeof(Settings), "renamed.xml")).Count);
+
+            File.WriteAllText(GetFilePath("corrupt.xml"), "not xml");
+            Assert.Null(DeserializeXml(typeof(Settings), "corrupt.xml", true));
+            Assert.Throws<InvalidOperationException>(() => DeserializeXml(typeof(Settings), "corrupt.xml", false));
 
             string copy = CopyFile2IsolatedStorage(GetFilePath("renamed.xml"), "copy.xml");
+            Assert.Equal("wall", ((Settings)DeserializeXmlFromPath(typeof(Settings), copy)).Name);
+            Assert.Equal(string.Empty, CopyFile2IsolatedStorage(GetFilePath("missing.xml"), "copy.xml"));
             Assert.Equal("wall", ((Settings)DeserializeXmlFromPath(typeof(Settings), copy)).Name);
         }
 

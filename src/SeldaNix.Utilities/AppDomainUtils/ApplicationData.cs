@@ -578,6 +578,10 @@ namespace SeldaNix.Utilities.AppDomainUtils
                     return false;
                 }
             }
+            else
+            {
+                return false;
+            }
 
             return true;
         }
@@ -595,7 +599,7 @@ namespace SeldaNix.Utilities.AppDomainUtils
 
                 return null;
             }
-            catch(Exception)
+            catch(Exception) when (catchExceptions)
             {
                 return null;
             }
@@ -616,18 +620,20 @@ namespace SeldaNix.Utilities.AppDomainUtils
             return GetFileName(sFileName, false);
         }
 
-        public static void RenameFile(string pathOld, string pathNew)
+        public static bool RenameFile(string pathOld, string pathNew)
         {
             try
             {
                 String fullPathOld = GetFileName(pathOld, false);
-                String fullPathNew = GetFileName(pathNew, true);
+                String fullPathNew = GetFileName(pathNew, false);
 
-                File.Copy(fullPathOld, fullPathNew);
+                File.Copy(fullPathOld, fullPathNew, true);
                 File.Delete(fullPathOld);
+                return true;
             }
             catch (Exception)
             {
+                return false;
             }
         }
 
@@ -691,11 +697,11 @@ namespace SeldaNix.Utilities.AppDomainUtils
 
         public static string CopyFile2IsolatedStorage(string sourceFullFileName, string destinationFileName)
         {
-            string destFileName = ApplicationData.GetFileName(destinationFileName, true);
+            string destFileName = ApplicationData.GetFileName(destinationFileName, false);
 
             try
             {
-                File.Copy(sourceFullFileName, destFileName);
+                File.Copy(sourceFullFileName, destFileName, true);
                 return destFileName;
             }
             catch

@@ -217,7 +217,7 @@ namespace SeldaNix.Utilities.AppDomainUtils
             try
             {
                 var helpURL = GetHelpUrl();
-                if(helpURL != null)
+                if(!string.IsNullOrEmpty(helpURL))
                 {
                     HttpLinkLauncher.OpenLink(helpURL);
                 }
