@@ -67,7 +67,8 @@ namespace SeldaNix.Tests.Forms
                 Assert.Same(config.SplitSettings, Tab<MouseMoveChangeImageTabBase>(vm, 1, 1).Data);
                 Assert.NotNull(config.SplitSettings.SplitS);
                 Assert.Equal(Resources + "NonSheathingParts\\Images\\Tabs\\SheatingDimensions\\SheathingDimensionsTree_Tab1_2D.png", Tab<MouseMoveChangeImageTabBase>(vm, 0, 0).TabInnerImage);
-                Assert.Equal(new[] { "Part Dimensions", "V Connection" }, new[] { config.SheatingDimensionSettings.DisplayName, config.VConnectionSettings.DisplayName });
+                Assert.Equal(new[] { "Part Dimensions", "V Connection", "Sheathing Layout" }, new[] { config.SheatingDimensionSettings.DisplayName, config.VConnectionSettings.DisplayName, config.SheatingLayoutSettings.DisplayName });
+                Assert.Equal("Division Profile", Tab<MouseMoveChangeImageTabBase>(vm, 2, 0).DisplayName);
 
                 config.VisibilitySettings = new VisibilitySettings { IsOpeningVisible = false, IsLConnectionInnerCornerVisible = false };
                 Assert.False(vm.TreeNodes[4].IsVisible);

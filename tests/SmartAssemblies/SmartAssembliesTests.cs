@@ -38,6 +38,8 @@ namespace SeldaNix.Tests.SmartAssemblies
             serializer.Serialize(xml, saved);
             var loaded = (VisibilityVM)serializer.Deserialize(new StringReader(xml.ToString()));
             Assert.Equal(new[] { false, false, false }, new[] { loaded.Front, loaded.Side, loaded.Back });
+            var notified = new List<string>();
+            loaded.PropertyChanged += (sender, e) => notified.Add(e.PropertyName);
 
             foreach (var copy in new[] { new VisibilityVM(loaded), loaded.GetCopy() })
             {
@@ -47,6 +49,7 @@ namespace SeldaNix.Tests.SmartAssemblies
                 Assert.False(loaded.Side);
                 Assert.False(loaded.Front);
             }
+            Assert.Empty(notified);
         }
 
         [Fact]

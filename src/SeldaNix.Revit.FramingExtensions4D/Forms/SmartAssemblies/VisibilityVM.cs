@@ -93,6 +93,8 @@ public class VisibilityVM : INotifyPropertyChanged
 
     public VisibilityVM GetCopy()
     {
-        return (VisibilityVM)MemberwiseClone();
+        var copy = (VisibilityVM)MemberwiseClone();
+        copy.PropertyChanged = null;
+        return copy;
     }
 }

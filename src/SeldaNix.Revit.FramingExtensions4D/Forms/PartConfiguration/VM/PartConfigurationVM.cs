@@ -51,6 +51,7 @@ namespace SeldaNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
       VConnectionSettings.InitDisplayAttributes(true);
       TConnectionSettings.InitDisplayAttributes();
       FreeEndConnectionSettings.InitDisplayAttributes();
+      SheatingLayoutSettings.InitDisplayAttributes();
       SheatingMarkSettings.InitDisplayAttributes();
     }
   }

@@ -169,7 +169,7 @@ namespace SeldaNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             //PART CONFIGURATION SETTINGS SHEATHING LAYOUT TAB SINGLE
             var divisionProfileSingleTabProvider = new GenericMouseMoveChangeImageTabProviderBase(
                 tabName: "DivisionProfileSingleLayerTab",
-                tabDisplayName: SeldaNix.Revit.FramingExtensions4D.Classes.Utils.FramingLocalizationUtils.GetString("globalCaptionPartLayout", ""),
+                tabDisplayName: SeldaNix.Revit.FramingExtensions4D.Classes.Utils.FramingLocalizationUtils.GetString("globalCaptionDivisionProfile", ""),
                 imgBasePath: @"pack://application:,,,/SeldaNix.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\NonSheathingParts\Images\Tabs\SheathingLayout\",
                 uniqueIdentifier: "Sheathing_LayoutTree_Tab1")
             { Data = partConfigurationVm.SheatingLayoutSettings };

@@ -17,7 +17,7 @@ namespace SeldaNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
     private SheathingTrimmingConfiguration _config;
     private AddRemoveConfigurationTabBuilder _tabBuilder;
     private string _treeImagesBasePath;
-    private static AdvancedExportSettingsVisibility _visibilitySettings;
+    private AdvancedExportSettingsVisibility _visibilitySettings;
 
     private SheathingTrimmingTreeNodeBuilder(TreeConfigMainWindow mainView)
     {
@@ -96,10 +96,10 @@ namespace SeldaNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
         configItem.Uid = Guid.NewGuid().ToString();
 
         configItem.ValidForLayers.InverseUtilizedLayers();
-        _config.ConfigItems.Add(configItem);
 
         ITreeViewTabProvider tabProvider = CreateTab(configItem);
         node.TabsProvider.Add(tabProvider);
+        _config.ConfigItems.Add(configItem);
 
         _mainView.tc.ItemsSource = node.TabsProvider;
         _mainView.tc.SelectedItem = tabProvider;
